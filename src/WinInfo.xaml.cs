@@ -1,0 +1,52 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+
+namespace MCT_Windows
+{
+    public partial class WinInfo : Window
+    {
+        /// <summary>
+        /// Fills the star row and takes all height left after the auto-sized bottom row.
+        /// </summary>
+        internal WebBrowser wb;
+        internal Border PointsNew;
+        internal TextBlock tbInfos;
+        internal Hyperlink hlDonate;
+        private bool _contentLoaded;
+
+        /// <summary>
+        /// Runs once per instance; later calls return early so the tree and Click handler are never
+        /// duplicated.
+        /// </summary>
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+
+            var root = new Grid();
+            root.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
+            root.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+
+            wb = new WebBrowser();
+            Grid.SetRow(wb, 0);
+            root.Children.Add(wb);
+
+            PointsNew = new Border();
+            Grid.SetRow(PointsNew, 1);
+
+            tbInfos = new TextBlock { TextWrapping = TextWrapping.Wrap };
+            hlDonate = new Hyperlink();
+            hlDonate.Click += hlDonate_Click;
+            tbInfos.Inlines.Add(hlDonate);
+
+            PointsNew.Child = tbInfos;
+            root.Children.Add(PointsNew);
+
+            Content = root;
+        }
+    }
+}
