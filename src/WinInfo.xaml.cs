@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -14,6 +16,18 @@ namespace MCT_Windows
         internal TextBlock tbInfos;
         internal Hyperlink hlDonate;
         private bool _contentLoaded;
+
+        public WinInfo()
+        {
+            InitializeComponent();
+            var name = typeof(WinInfo).Assembly.GetName();
+            wb.NavigateToString($"<html><body><h1>{name.Name}</h1><p>Version {name.Version}</p></body></html>");
+        }
+
+        private void hlDonate_Click(object sender, RoutedEventArgs e)
+        {
+            Process.Start(hlDonate.NavigateUri.AbsoluteUri);
+        }
 
         /// <summary>
         /// Runs once per instance; later calls return early so the tree and Click handler are never
@@ -40,6 +54,8 @@ namespace MCT_Windows
 
             tbInfos = new TextBlock { TextWrapping = TextWrapping.Wrap };
             hlDonate = new Hyperlink();
+            hlDonate.Inlines.Add("Please donate if you like this program.");
+            hlDonate.NavigateUri = new Uri("https://www.paypal.com/donate");
             hlDonate.Click += hlDonate_Click;
             tbInfos.Inlines.Add(hlDonate);
 
