@@ -12,7 +12,7 @@ namespace MCT_Windows
         /// Fills the star row and takes all height left after the auto-sized bottom row.
         /// </summary>
         internal WebBrowser wb;
-        internal Border PointsNew;
+        internal Border bdInfos;
         internal TextBlock tbInfos;
         internal Hyperlink hlDonate;
         private bool _contentLoaded;
@@ -49,8 +49,8 @@ namespace MCT_Windows
             Grid.SetRow(wb, 0);
             root.Children.Add(wb);
 
-            PointsNew = new Border();
-            Grid.SetRow(PointsNew, 1);
+            bdInfos = new Border();
+            Grid.SetRow(bdInfos, 1);
 
             tbInfos = new TextBlock { TextWrapping = TextWrapping.Wrap };
             hlDonate = new Hyperlink();
@@ -59,8 +59,8 @@ namespace MCT_Windows
             hlDonate.Click += hlDonate_Click;
             tbInfos.Inlines.Add(hlDonate);
 
-            PointsNew.Child = tbInfos;
-            root.Children.Add(PointsNew);
+            bdInfos.Child = tbInfos;
+            root.Children.Add(bdInfos);
 
             Content = root;
         }
